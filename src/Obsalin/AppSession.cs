@@ -28,7 +28,41 @@ namespace Obsalin
         public int JmlUpdate { get; set; }
         public int JmlIgnored { get; set; }
         public DateTime LastUpdate { get; set; }
-        
+        public List<string> UseAccount { get; set; } = new List<string>();
+        public List<string> OtherAccounts { get; set; } = new List<string>();
+        public int EnableAutoCrawl { get; set; }
+        public int AutoCrawlDelayMinutes { get; set; }
+        public int IsMultipleLogin { get; set; }
+        public int ConcurrentLogin { get; set; }
+        public int DelaySwitchAccount { get; set; }
+        public int DelayFromPage { get; set; }
+        public int DelayToPage { get; set; }
+        public int DelayAfterResults { get; set; }
+        public int DetailMinDelay { get; set; }
+        public int DetailMaxDelay { get; set; }
+        public int DetailAfterResults { get; set; }
+        public int StopIfLowProfitPct { get; set; }
+        public int HideBrowsers { get; set; }
+        public Dictionary<string, ListAccount> Options { get; set; } = new Dictionary<string, ListAccount>();
+        public ListAccount Account { get; set; } = new ListAccount();
+        public string UniqueId { get; set; }
+        public bool IsFirstRun { get; set; } = true;
+        public int ResultCount { get; set; }
+        public List<string> Patterns { get; set; } = new List<string>();
+        public int UserId { get; set; }
+        public string UserName { get; set; }
+        public bool IsLoginError { get; set; }
+        public bool IsCheckPointError { get; set; }
+        public bool IsUpdating { get; set; }
+        public List<long> ResultExported { get; set; } = new List<long>();
+        public ResultSelection ResultSelect { get; set; }
+        public bool IsAllowImages { get; set; }
+        public bool IsLongConnection { get; set; }
+
+        /// <summary>
+        /// The same for runs of the same category into the same lists.
+        /// </summary>
+        public string GetUniqueId() => Category + "|" + string.Join(",", UseAccount ?? new List<string>());
 
         /// <summary>
         /// Strings start empty, lists empty, counts zero and flags false; cfg is stored as given,

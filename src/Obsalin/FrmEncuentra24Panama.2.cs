@@ -25,7 +25,6 @@ namespace Obsalin
     /// <summary>
     /// Aplicación Panamá: Encuentra24.com
     /// </summary>
-    [ComVisible(true), ClassInterface(ClassInterfaceType.AutoDual)]
     public partial class FrmEncuentra24Panama : FrmWithCallBack
     {
         #region Form Events

@@ -68,7 +68,7 @@ namespace Obsalin
 
         }
 
-        private async void BtnContinue_Click(object sender, EventArgs e)
+        private async void BtnGetFav_Click(object sender, EventArgs e)
         {
 
             new Thread(async() =>

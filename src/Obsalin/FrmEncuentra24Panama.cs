@@ -78,6 +78,7 @@ namespace Obsalin
             InitializeComponent();
             Account = account ?? new Account();
             FrmMenu = frmMenu;
+            timerSaveToDb.Elapsed += OnTimerSaveToDb;
         }
 
         private void BtnProses_Click(object sender, EventArgs e)
@@ -169,7 +170,7 @@ namespace Obsalin
                 };
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    Session = JsonConvert.DeserializeObject<AppSession>(JsonConvert.SerializeObject(dialog.Request));
+                    JsonConvert.PopulateObject(JsonConvert.SerializeObject(dialog.Request), Session, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
                     SaveSession(true);
                 }
             }
@@ -200,7 +201,7 @@ namespace Obsalin
         {
             if (Session != null)
             {
-                Session.Category = Category.SelectedIndex;
+                Session.Category = Category.Text;
                 SaveSession(true);
             }
         }
@@ -295,6 +296,7 @@ namespace Obsalin
 
         private void OnResponseFiltered(object sender, ObsalinEventArgs e)
         {
+            if (Session.IsProcessing) Result?.ReadResponse(e);
         }
 
         private void OnResultOpenUrl(dynamic sender, string e)
@@ -381,7 +383,7 @@ namespace Obsalin
                 AddLog(Sunny.UI.BaseConfig<TranslationTexts>.Current.Ready, "レウヹト");
 
                 Session.IsProcessing = true;
-                Session.Category = Category.SelectedIndex;
+                Session.Category = Category.Text;
                 Session.TargetLimit = InternalFilter.ConvertToInt(LimitResults.Text);
 
                 SaveSession();
@@ -572,6 +574,8 @@ namespace Obsalin
                 Result = null;
 
                 Session = await App.ReadDataSessionAsync();
+                if (string.IsNullOrEmpty(Session.Category)) Session.Category = Category.Text;
+                else Category.Text = Session.Category;
                 if (IsLastSessionNotCompleted)
                 {
                     ResultSelect = Session.ResultSelect = PageSettings.Options.ResultSelect;
@@ -586,6 +590,7 @@ namespace Obsalin
                 await App.WriteDataSessionAsync(Session);
 
                 Result = new AxScrape(Session);
+                TabResult.Controls.Add(Result);
                 Result.GetData += Result_GetData;
                 Result.ExportStatus += OnExportStatus;
                 Result.GetProfitInfo += Result_GetProfitInfo;
@@ -593,7 +598,9 @@ namespace Obsalin
                 Result.PageLoadStatus += OnPageLoadStatus;
                 Result.SaveSetting += () => SaveSession();
 
+                Log?.Dispose();
                 Log = new AxLog(Session, Parser);
+                TabLogs.Controls.Add(Log);
                 Result.OpenUrl += OnResultOpenUrl;
                 Result.GetListingCodeFromListingUrl += async (obj, e) => await Result_GetListingCodeFromListingUrl(obj, e);
                 Result.CheckExistingCode += async (obj, e) => await Result_CheckExistingCode(obj, e);
@@ -606,9 +613,11 @@ namespace Obsalin
                     Session.UniqueId = Session.GetUniqueId();
                 }
 
+                await LoadListAccount();
                 await SetDataList(false);
 
                 SetupBrowser();
+                timerSaveToDb.Start();
 
                 foreach (ToolStripMenuItem item in MnActions.Items.OfType<ToolStripMenuItem>())
                 {
@@ -633,6 +642,136 @@ namespace Obsalin
         public void ResetCount()
         {
             CountNewMessage = 0;
+        }
+
+        private AppSetting PageSettings = new AppSetting();
+
+        private ResultSelection ResultSelect { get; set; } = new ResultSelection();
+
+        private void AddLog(string message, string style = "", bool breakLine = false)
+        {
+            var logs = Session?.Logs;
+            if (logs == null) return;
+            lock (logs) logs.Add(new Log { Time = DateTime.Now, Message = message, Style = style, BreakLine = breakLine });
+        }
+
+        private void AddLog(Exception ex)
+        {
+            AddLog(ex.Message, "error", true);
+        }
+
+        private string GetCategoryId(string category)
+        {
+            return Category.Items.IndexOf(category).ToString();
+        }
+
+        private async Task LoadListAccount(bool refresh = false)
+        {
+            try
+            {
+                var response = await Service.Detect<ServiceResponse<List<ListAccount>>>(this, AppInterfaces.GetListInputData, new DictionaryRequest());
+                if (!response.IsSuccess)
+                {
+                    AddLog(response.Message, response.Status.LogStatusStyle(), response.Status.BreakLine());
+                    return;
+                }
+                Session.Options = response.Response.ToDictionary(x => x.FullPath);
+                BtnAddList.Enabled = BtnRefreshList.Enabled = true;
+                await SetDataList(refresh);
+            }
+            catch (Exception ex)
+            {
+                AddLog(ex);
+            }
+        }
+
+        private void ApplyFilterUrls()
+        {
+            Browser.Cfg.FilterUrls = $"{Session.Config?.FilterUrls},{BaseUrl}".Split(new[] { ',', ';', '|', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        }
+
+        /// <summary>
+        /// 1 while the browser shows an error page, which it then loads again; 0 once the page is good.
+        /// </summary>
+        private async Task<int> CheckingErrorPage(WebView2DevToolsContext driver)
+        {
+            if (!Browser.IsErrorPage) return 0;
+            await Browser.NavigateAndWaitAsync(Browser.Cfg.OpeningUrl, 30000);
+            return 1;
+        }
+
+        private void HideWaitingIndicator()
+        {
+            Waiting.Visible = false;
+            TimerWaiting.Stop();
+            BtnProses.Enabled = true;
+            BtnActions.Enabled = true;
+        }
+
+        /// <summary>
+        /// Ends a run; Continue is offered when it stopped before its last page and its limit.
+        /// </summary>
+        private void ApplyProcessingState()
+        {
+            Session.IsProcessing = false;
+            Result?.Stop();
+            Waiting.Visible = false;
+            BtnContinue.Visible = !Session.IsStopScroll && (Session.TargetLimit < 1 || Session.ResultCount < Session.TargetLimit);
+            Session.IsFirstRun = !BtnContinue.Visible;
+            SaveSession();
+        }
+
+        /// <summary>
+        /// Resumes the stopped run from the category page it was on; the ads already taken are known and left out.
+        /// </summary>
+        private void ApplyLastProcessState()
+        {
+            if (string.IsNullOrEmpty(Session.LastProcess)) return;
+            BtnContinue.Visible = false;
+            Session.IsProcessing = true;
+            Log?.Start();
+            Browser.WebView.Source = new Uri(Session.LastProcess);
+        }
+
+        private void Result_GetData(object sender, Lead e)
+        {
+            Session.ResultCount++;
+            Session.Account.Count++;
+            Session.Account.LastScraped = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            CountNewMessage++;
+            if (Session.TargetLimit > 0 && Session.ResultCount >= Session.TargetLimit) StopScrape();
+        }
+
+        private void Result_GetProfitInfo(object sender, int e)
+        {
+            if (Session.StopIfLowProfitPct > 0 && e < Session.StopIfLowProfitPct) StopScrape();
+        }
+
+        private void OnExportStatus(object sender, EventArgs e)
+        {
+            LblData.Text = Session.Results.Count.ToString();
+            BtnExportToExcel.Visible = Session.Results.Count > 0;
+        }
+
+        private void OnPageLoadStatus(object sender, bool e)
+        {
+            Waiting.Visible = e;
+        }
+
+        private Task<string> Result_GetListingCodeFromListingUrl(object sender, string e)
+        {
+            return Task.FromResult(System.Text.RegularExpressions.Regex.Match(e, @"(\d+)\D*$").Groups[1].Value);
+        }
+
+        private Task<bool> Result_CheckExistingCode(object sender, string e)
+        {
+            return Task.FromResult(Session.Results.Any(x => x.ResultCode == e));
+        }
+
+        private Task Result_RequestImportData(object sender, EventArgs e)
+        {
+            StopScrape();
+            return Task.CompletedTask;
         }
 
 
