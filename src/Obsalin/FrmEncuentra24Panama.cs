@@ -231,6 +231,7 @@ namespace Obsalin
 
         private void IsLoadImages_CheckedChanged(object sender, EventArgs e)
         {
+            Session.IsAllowImages = IsLoadImages.Checked;
             if (Browser != null) Browser.Cfg.IsAllowImages = IsLoadImages.Checked;
         }
 
