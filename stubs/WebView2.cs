@@ -55,6 +55,7 @@ namespace Microsoft.Web.WebView2.WinForms
                 using (var response = await client.GetAsync(uri, token))
                 {
                     var html = await response.Content.ReadAsStringAsync();
+                    if (IsDisposed) return;
                     token.ThrowIfCancellationRequested();
                     status = (int)response.StatusCode;
                     document = await BrowsingContext.New().OpenAsync(r => r.Content(html).Address(uri), token);

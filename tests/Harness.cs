@@ -122,7 +122,7 @@ public sealed class Page : IDisposable
 
     public void Dispose()
     {
-        Do(() => Plugin.PluginForm().Dispose());
+        Do(() => { Form.Stop(); Plugin.PluginForm().Dispose(); });
         Server.Dispose();
     }
 }

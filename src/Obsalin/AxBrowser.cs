@@ -58,7 +58,7 @@ namespace Obsalin
             {
                 IsErrorPage = true;
             }
-            BrowserReady?.Invoke();
+            if (!WebView.IsDisposed) BrowserReady?.Invoke();
         }
 
         private async void OnResponseReceived(object sender, CoreWebView2WebResourceResponseReceivedEventArgs e)

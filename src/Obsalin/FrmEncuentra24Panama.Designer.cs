@@ -2,6 +2,15 @@ namespace Obsalin
 {
     public partial class FrmEncuentra24Panama : FrmWithCallBack
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

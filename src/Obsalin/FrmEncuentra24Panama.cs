@@ -634,6 +634,7 @@ namespace Obsalin
         public void Stop()
         {
             Session.IsProcessing = false;
+            timerSaveToDb.Stop();
             Log?.Stop();
             Result?.Stop();
             Driver?.DisposeAsync();

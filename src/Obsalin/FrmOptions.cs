@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace Obsalin
 {
     /// <summary>
-    /// Shows each entry of Request to be changed; OK puts the changed values back into Request.
+    /// Shows each entry of Request to be changed; OK puts the changed values back into Request,
+    /// a ticked box as the session's 0/1 flag.
     /// </summary>
     public class FrmOptions : Form
     {
@@ -53,7 +54,7 @@ namespace Obsalin
             {
                 var old = Request[editor.Key];
                 var text = editor.Value.Text;
-                Request[editor.Key] = editor.Value is CheckBox check ? check.Checked
+                Request[editor.Key] = editor.Value is CheckBox check ? (check.Checked ? 1 : 0)
                     : old is IEnumerable<string> ? text.Split(',').Select(x => x.Trim()).Where(x => x != "").ToList()
                     : old is int ? (int.TryParse(text, out var number) ? number : old)
                     : text;

@@ -88,6 +88,8 @@ namespace Obsalin
         public static string ExportDataToExcel(DataGridView grid, string fileName = "")
         {
             if (string.IsNullOrEmpty(fileName)) fileName = Path.Combine(App.DataFolder, $"Results_{DateTime.Now:yyyyMMdd_HHmmss}.xlsx");
+            // A grid whose tab was never shown has no window yet, and so no bound rows; asking for its handle binds them.
+            if (!grid.IsHandleCreated) _ = grid.Handle;
             var columns = grid.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).ToList();
             using (var book = new XLWorkbook())
             {
