@@ -24,6 +24,7 @@ namespace Sunny.UI
 
     public class UITabControl : TabControl
     {
+        protected override void OnDrawItem(DrawItemEventArgs e) => TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, e.Bounds, ForeColor);
         public Color FillColor { get; set; } public Color TabSelectedForeColor { get; set; } public Color TabSelectedHighColor { get; set; } public string MainPage { get; set; }
         public UIStyle Style { get; set; } public Rectangle ZoomScaleRect { get; set; }
     }

@@ -8,7 +8,8 @@ using Xunit;
 
 public class OptionTests
 {
-    static JObject SessionFile(Page page) => JObject.Parse(File.ReadAllText(Path.Combine(App.DataFolder, "Session.json")));
+    /// <summary>Read on the page's thread, which is the one that writes it.</summary>
+    static JObject SessionFile(Page page) => Page.Do(() => JObject.Parse(File.ReadAllText(Path.Combine(App.DataFolder, "Session.json"))));
 
     [Fact]
     public void OptionsGoIntoTheSameSession()
