@@ -58,12 +58,9 @@ namespace Sunny.UI
         public int FilterMaxCount { get; set; } public string Watermark { get; set; } public ContentAlignment TextAlignment { get; set; } public UIStyle Style { get; set; } public Rectangle ZoomScaleRect { get; set; }
     }
 
-    public class UIComboTreeView : ComboBox
+    public class UIComboTreeView : UIComboBox
     {
-        UIDropDownStyle dds;
-        public new UIDropDownStyle DropDownStyle { get => dds; set { dds = value; base.DropDownStyle = value == UIDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; } }
-        public bool CheckBoxes { get; set; } public Color FillColor { get; set; } public Color FillColor2 { get; set; } public Color RectColor { get; set; }
-        public string Watermark { get; set; } public ContentAlignment TextAlignment { get; set; } public UIStyle Style { get; set; } public Rectangle ZoomScaleRect { get; set; }
+        public bool CheckBoxes { get; set; }
         public void SetData(List<string> items) { Items.Clear(); Items.AddRange(items.ToArray()); }
         public void SelectFirstText() { if (Items.Count > 0) SelectedIndex = 0; }
     }
