@@ -52,7 +52,11 @@ public class ListTests
             var table = (JArray)JObject.Parse(File.ReadAllText(Path.Combine(page.Dir, "store.json")))["Tables"][App.ListingsDbTable];
             Assert.Equal(page.Session.Results.Select(x => x.ResultCode), table.Select(x => (string)x["ResultCode"]));
             Page.Do(() => page.Session.ResultExported.Clear());
-            Page.Until(() => page.Logged(string.Format(TranslationTexts.Current.ErrorSaveDb, 5, 5, "0 added, 5 already held")));
+            var saved = string.Format(TranslationTexts.Current.LogSaveDb, 5, 0);
+            Page.Until(() => Page.Do(() => page.Session.Logs.Count(x => x.Message.Contains(saved))) == 2);
+            table = (JArray)JObject.Parse(File.ReadAllText(Path.Combine(page.Dir, "store.json")))["Tables"][App.ListingsDbTable];
+            Assert.Equal(page.Session.Results.Select(x => x.ResultCode), table.Select(x => (string)x["ResultCode"]));
+            Assert.False(page.Logged(TranslationTexts.Current.ErrorSaveDb.Split('{')[0]));
         }
     }
 

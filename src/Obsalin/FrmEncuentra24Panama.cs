@@ -591,6 +591,7 @@ namespace Obsalin
                 await App.WriteDataSessionAsync(Session);
 
                 Result = new AxScrape(Session);
+                DataGridView = Result;
                 TabResult.Controls.Add(Result);
                 Result.GetData += Result_GetData;
                 Result.ExportStatus += OnExportStatus;

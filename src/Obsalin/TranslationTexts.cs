@@ -11,7 +11,7 @@ namespace Obsalin
         public string Ready { get; set; } = "Ready.";
         public string Start { get; set; } = "Collecting the leads of the category...";
         public string SaveSuccess { get; set; } = "Saved.";
-        public string LogSaveDb { get; set; } = "Sent to the backend: {0} new, {1} already there.";
+        public string LogSaveDb { get; set; } = "Sent to the backend: {0} saved, {1} not saved.";
         public string ErrorSaveDb { get; set; } = "The backend took none of {0} leads ({1} refused): {2}";
         public string Successfully { get; set; } = "Done.";
     }

@@ -130,11 +130,15 @@ public class StandInServer : IDisposable
                     var items = JsonConvert.DeserializeObject<List<Item>>((string)body["FilterItems"] ?? "[]") ?? new();
                     if (!store.Tables.TryGetValue(table, out var rows)) store.Tables[table] = rows = new();
                     int n = 0;
-                    foreach (var it in items)
-                        if (it != null && !rows.Any(x => x.ResultCode == it.ResultCode)) { rows.Add(it); n++; }
+                    foreach (var it in items.Where(x => x != null))
+                    {
+                        var row = rows.FirstOrDefault(x => x.ResultCode == it.ResultCode);
+                        if (row == null) rows.Add(it); else row.PhoneNumber = it.PhoneNumber;
+                        n++;
+                    }
                     if (n > 0) Save();
                     response = n;
-                    responseText = $"{n} added, {items.Count - n} already held";
+                    responseText = $"{n} saved, {items.Count - n} not saved";
                     break;
                 default: status = 404; error = "Unknown call " + name; break;
             }
