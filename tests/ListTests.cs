@@ -46,16 +46,19 @@ public class ListTests
     {
         using (var page = new Page(s => s.UseAccount.Add("A")))
         {
+            var saved = string.Format(TranslationTexts.Current.LogSaveDb, 5, 0);
+            void EachCodeHeldOnce()
+            {
+                var table = (JArray)JObject.Parse(File.ReadAllText(Path.Combine(page.Dir, "store.json")))["Tables"][App.ListingsDbTable];
+                Assert.Equal(page.Session.Results.Select(x => x.ResultCode), table.Select(x => (string)x["ResultCode"]));
+            }
             Page.Do(() => page.Get<UITextBox>("LimitResults").Text = "0");
             page.Click("BtnProses");
-            Page.Until(() => page.Logged(string.Format(TranslationTexts.Current.LogSaveDb, 5, 0)));
-            var table = (JArray)JObject.Parse(File.ReadAllText(Path.Combine(page.Dir, "store.json")))["Tables"][App.ListingsDbTable];
-            Assert.Equal(page.Session.Results.Select(x => x.ResultCode), table.Select(x => (string)x["ResultCode"]));
+            Page.Until(() => page.Logged(saved));
+            EachCodeHeldOnce();
             Page.Do(() => page.Session.ResultExported.Clear());
-            var saved = string.Format(TranslationTexts.Current.LogSaveDb, 5, 0);
             Page.Until(() => Page.Do(() => page.Session.Logs.Count(x => x.Message.Contains(saved))) == 2);
-            table = (JArray)JObject.Parse(File.ReadAllText(Path.Combine(page.Dir, "store.json")))["Tables"][App.ListingsDbTable];
-            Assert.Equal(page.Session.Results.Select(x => x.ResultCode), table.Select(x => (string)x["ResultCode"]));
+            EachCodeHeldOnce();
             Assert.False(page.Logged(TranslationTexts.Current.ErrorSaveDb.Split('{')[0]));
         }
     }
