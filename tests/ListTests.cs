@@ -14,15 +14,18 @@ public class ListTests
     [Fact]
     public void AddedListShowsWithATipAndRefreshReadsTheBackend()
     {
-        using (var page = new Page())
+        using (var page = new Page(s => s.UseAccount.Add("B")))
         {
+            void Post(string name) => new HttpClient().PostAsync(App.ApiUrl + "/CreateListInputData", new StringContent("{\"Name\":\"" + name + "\"}")).Wait();
+            Post("A");
             page.Click("BtnAddList");
-            Page.Answer(Page.Dialog<FrmInputData>(), "Name", "A");
-            Page.Until(() => Lists(page).Contains("A"));
+            Page.Answer(Page.Dialog<FrmInputData>(), "Name", "B");
+            Page.Until(() => Lists(page).Contains("B"));
             Page.Until(() => Application.OpenForms.Cast<Form>().Any(x => x.Text == TranslationTexts.Current.SaveSuccess));
-            new HttpClient().PostAsync(App.ApiUrl + "/CreateListInputData", new StringContent("{\"Name\":\"B\"}")).Wait();
+            Assert.Equal("B", Page.Do(() => page.Get<UIComboTreeView>("SaveToList").Text));
+            Post("C");
             page.Click("BtnRefreshList");
-            Page.Until(() => Lists(page).SequenceEqual(new[] { "A", "B" }));
+            Page.Until(() => Lists(page).SequenceEqual(new[] { "A", "B", "C" }));
         }
     }
 

@@ -87,6 +87,22 @@ public class ProcessTests
     }
 
     [Fact]
+    public void ProcessInAnotherCategoryAfterAStopCountsAgain()
+    {
+        using (var page = new Page(s => { s.UseAccount.Add("A"); s.Config.IntervalDetailMin = s.Config.IntervalDetailMax = 1; }))
+        {
+            Page.Do(() => page.Get<UITextBox>("LimitResults").Text = "0");
+            page.Click("BtnProses");
+            Page.Until(() => page.Session.Results.Count > 0);
+            page.Click("BtnProses");
+            Page.Until(() => page.Get<UIButton>("BtnContinue").Visible);
+            var category = Page.Do(() => page.Get<UIComboBox>("Category").SelectedIndex) == 0 ? 1 : 0;
+            Run(page, "3", category);
+            Assert.Equal(3, page.Session.Results.Count(x => Page.Ads(category).Any(a => a.Code == x.ResultCode)));
+        }
+    }
+
+    [Fact]
     public void LowShareOfNewAdsStopsTheRun()
     {
         using (var page = new Page(s => { s.UseAccount.Add("A"); s.StopIfLowProfitPct = 50; }))

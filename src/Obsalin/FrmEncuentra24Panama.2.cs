@@ -44,7 +44,7 @@ namespace Obsalin
                 attempt = 3;
                 string url = BaseUrl + "862" + categoryId;
                 attempt = 4;
-                if (Browser != null)
+                if (Browser != null && Browser.WebView.Source != new Uri(url))
                 {
                     Browser.WebView.Stop();
                     await Browser.NavigateAndWaitAsync(url, 30000);

@@ -78,11 +78,11 @@ namespace Obsalin
                 {
 
 
-                    this.Invoke(new Action(async() =>
+                    this.Invoke(async() =>
                     {
 
                         await CrawlerHelper_Encuentra24.CrawlerGetFav(Browser, cts.Token);
-                    }));
+                    }).GetAwaiter().GetResult();
 
                 }
                 catch (Exception ex)
@@ -104,7 +104,7 @@ namespace Obsalin
                 {
 
 
-                    this.Invoke(new Action(async () =>
+                    this.Invoke(new Action(() =>
                     {
                         Common.ExportDataToExcel(DataGridView);
                     }));
@@ -131,7 +131,7 @@ namespace Obsalin
                 {
 
 
-                    this.Invoke(new Action(async () =>
+                    this.Invoke(async () =>
                     {
                         BtnRun.Visible = true;
 
@@ -147,7 +147,7 @@ namespace Obsalin
                         Browser.WebView.ZoomFactor = 0.53;
 
 #endif
-                    }));
+                    }).GetAwaiter().GetResult();
 
 
                 }

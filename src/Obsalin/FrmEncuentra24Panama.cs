@@ -305,12 +305,12 @@ namespace Obsalin
             Browser.WebView.Source = new Uri(e);
         }
 
-        private void OnTimerSaveToDb(Object source, EventArgs e)
+        private async void OnTimerSaveToDb(Object source, EventArgs e)
         {
             try
             {
                 timerSaveToDb.Stop();
-                SaveToMyObsaLin();
+                await SaveToMyObsaLin();
             }
             catch
             {
@@ -408,6 +408,7 @@ namespace Obsalin
                     Session.Account.LastScraped = "";
                     Session.Patterns.Clear();
                 }
+                Session.UniqueId = UniqueKey;
 
                 ProcessingCounter = 3;
             }
@@ -429,7 +430,7 @@ namespace Obsalin
             {
                 Session.UserId = Account.Id;
                 Session.UserName = Account.Code;
-                Session.UniqueId = Session.GetUniqueId();
+                Session.UniqueId = Session.UniqueId ?? Session.GetUniqueId();
                 Session.LastUpdate = DateTime.Now;
 
                 await App.WriteDataSessionAsync(Session);
@@ -452,7 +453,7 @@ namespace Obsalin
             }
         }
 
-        public async void SaveToMyObsaLin()
+        public async Task SaveToMyObsaLin()
         {
             try
             {
@@ -526,7 +527,7 @@ namespace Obsalin
                         IsLastSessionNotCompleted = false;
                         App.ClearCurrentListAccount();
 
-                        if (Session.UseAccount.Count > 0)
+                        if (Session.UseAccount.Count < 1)
                         {
                             SaveToList.SelectFirstText();
                         }
