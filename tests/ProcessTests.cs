@@ -19,6 +19,18 @@ public class ProcessTests
         return page;
     }
 
+    /// <summary>A run without a limit, stopped by the user once its first lead is in.</summary>
+    static Page StoppedAfterTheFirstLead()
+    {
+        var page = new Page(s => { s.UseAccount.Add("A"); s.Config.IntervalDetailMin = s.Config.IntervalDetailMax = 1; });
+        Page.Do(() => page.Get<UITextBox>("LimitResults").Text = "0");
+        page.Click("BtnProses");
+        Page.Until(() => page.Session.Results.Count > 0);
+        page.Click("BtnProses");
+        Page.Until(() => page.Get<UIButton>("BtnContinue").Visible);
+        return page;
+    }
+
     [Fact]
     public void ProcessTakesLeadsOfTheChosenCategoryUpToTheLimit()
     {
@@ -71,13 +83,8 @@ public class ProcessTests
     [Fact]
     public void StopThenContinueTakesEveryAdOnce()
     {
-        using (var page = new Page(s => { s.UseAccount.Add("A"); s.Config.IntervalDetailMin = s.Config.IntervalDetailMax = 1; }))
+        using (var page = StoppedAfterTheFirstLead())
         {
-            Page.Do(() => page.Get<UITextBox>("LimitResults").Text = "0");
-            page.Click("BtnProses");
-            Page.Until(() => page.Session.Results.Count > 0);
-            page.Click("BtnProses");
-            Page.Until(() => page.Get<UIButton>("BtnContinue").Visible);
             Assert.True(page.Logged(TranslationTexts.Current.StopByUser));
             page.Click("BtnContinue");
             Page.Until(() => page.Session.IsStopScroll && !page.Session.IsProcessing);
@@ -89,13 +96,8 @@ public class ProcessTests
     [Fact]
     public void ProcessInAnotherCategoryAfterAStopCountsAgain()
     {
-        using (var page = new Page(s => { s.UseAccount.Add("A"); s.Config.IntervalDetailMin = s.Config.IntervalDetailMax = 1; }))
+        using (var page = StoppedAfterTheFirstLead())
         {
-            Page.Do(() => page.Get<UITextBox>("LimitResults").Text = "0");
-            page.Click("BtnProses");
-            Page.Until(() => page.Session.Results.Count > 0);
-            page.Click("BtnProses");
-            Page.Until(() => page.Get<UIButton>("BtnContinue").Visible);
             var category = Page.Do(() => page.Get<UIComboBox>("Category").SelectedIndex) == 0 ? 1 : 0;
             Run(page, "3", category);
             Assert.Equal(3, page.Session.Results.Count(x => Page.Ads(category).Any(a => a.Code == x.ResultCode)));
