@@ -31,7 +31,7 @@ namespace Obsalin
 
         public FrmEncuentra24Panama()
         {
-            Shown += FrmDebugCenter_Shown;
+            Shown += FrmEncuentra24Panama_Shown;
 
 
         }
@@ -95,7 +95,7 @@ namespace Obsalin
             }) { IsBackground = true }.Start();
         }
 
-        private async void BtnPAGE_Click(object sender, EventArgs e)
+        private async void BtnExportGrid_Click(object sender, EventArgs e)
         {
 
             new Thread(() =>
@@ -123,7 +123,7 @@ namespace Obsalin
         }
 
 
-        private async void FrmDebugCenter_Shown(object sender, EventArgs e)
+        private async void FrmEncuentra24Panama_Shown(object sender, EventArgs e)
         {
             new Thread(async () =>
             {

@@ -32,18 +32,18 @@ namespace Obsalin
         /// <summary>
         /// Evento que se dispara al Navegar a una dirección determinada y esperar hasta que esa página se cargue
         /// </summary>
-        private async void BrwPublisher_NavigationCompleted(object sender, EventArgs e)
+        private async void Browser_NavigationCompleted(object sender, EventArgs e)
         {
-            int attempt = 0;
+            int step = 0;
             try
             {
-                attempt = 1;
+                step = 1;
                 Session.Category = Category.Text;
-                attempt = 2;
+                step = 2;
                 string categoryId = GetCategoryId(Session.Category);
-                attempt = 3;
+                step = 3;
                 string url = BaseUrl + "862" + categoryId;
-                attempt = 4;
+                step = 4;
                 if (Browser != null && Browser.WebView.Source != new Uri(url))
                 {
                     Browser.WebView.Stop();
@@ -52,11 +52,11 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog(string.Format("Iteration: {0}: {1}", attempt, ex.Message), "", true);
+                AddLog(string.Format("Iteration: {0}: {1}", step, ex.Message), "", true);
             }
         }
 
-        private async void BrwPublisher_NavigationStarting(object sender, EventArgs Args)
+        private async void Browser_NavigationStarting(object sender, EventArgs Args)
         {
             await SetDataList(true);
         }

@@ -324,17 +324,17 @@ namespace Obsalin
 
         private void SetupBrowser()
         {
-            int n = 0;
+            int step = 0;
             try
             {
-                n = 1;
-                string tmpDir = App.PathSessions + this.Account.Code + SERT("⤟", 455289138) + this.Account.Id + SERT("퓣", 442553535);
+                step = 1;
+                string sessionFolder = App.PathSessions + this.Account.Code + SERT("⤟", 455289138) + this.Account.Id + SERT("퓣", 442553535);
                 string categoryId = GetCategoryId(Session.Category);
                 string openingUrl = $"{BaseUrl}{SERT("ꝇ", 859350888)}{categoryId}";
                 ObsalinBrowserConfig browserConfig = new ObsalinBrowserConfig()
                 {
                     IsDefaultImageDetection = true,
-                    SessionFolder = tmpDir,
+                    SessionFolder = sessionFolder,
                     OpeningUrl = openingUrl,
                     AutoInitBrowser = false,
                     AutoInitDriver = false,
@@ -345,23 +345,23 @@ namespace Obsalin
                 };
 
                 Browser = new AxBrowser(browserConfig);
-                n = 2;
+                step = 2;
                 Browser.BrowserInitiated += OnBrowserInitiated;
                 Browser.BrowserReady += OnBrowserReady;
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
-                n = 3;
+                step = 3;
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
             }
             catch (Exception ex)
             {
-                AddLog(string.Format(SERT("͢ሗen͢͠tֹ͠668͡͠ộ͟ûe৲֠͜৯ ໳͏e৵j9͏৹ ྄፴ඩ͜͞O6", 610600978), n, ex.Message), SERT("\uE77E\uE749\uE749\uE754\uE749", 1353443131), true);
+                AddLog(string.Format(SERT("͢ሗen͢͠tֹ͠668͡͠ộ͟ûe৲֠͜৯ ໳͏e৵j9͏৹ ྄፴ඩ͜͞O6", 610600978), step, ex.Message), SERT("\uE77E\uE749\uE749\uE754\uE749", 1353443131), true);
             }
         }
 
         private async void StartScrape()
         {
-            int ProcessingCounter = 0;
+            int step = 0;
             try
             {
                 if (Session.UseAccount.Count < 1)
@@ -388,7 +388,7 @@ namespace Obsalin
                 Session.TargetLimit = InternalFilter.ConvertToInt(LimitResults.Text);
 
                 SaveSession();
-                ProcessingCounter = 1;
+                step = 1;
                 AddLog(Sunny.UI.BaseConfig<TranslationTexts>.Current.Start, "ᜰ☶☶▶");
 
                 Browser.Cfg.OpeningUrl = $"{BaseUrl}{SERT("ꝇ", 859350888)}{GetCategoryId(Session.Category)}";
@@ -398,7 +398,7 @@ namespace Obsalin
                 {
                     await Task.Delay(1000);
                 }
-                ProcessingCounter = 2;
+                step = 2;
 
                 string UniqueKey = Session.GetUniqueId();
                 if (Session.IsFirstRun || UniqueKey?.Equals(Session.UniqueId) == false)
@@ -410,11 +410,11 @@ namespace Obsalin
                 }
                 Session.UniqueId = UniqueKey;
 
-                ProcessingCounter = 3;
+                step = 3;
             }
             catch (Exception ex)
             {
-                AddLog($"{ProcessingCounter}: {ex.Message}", SERT("ᏰᏗᏟᏖ", 1034752953));
+                AddLog($"{step}: {ex.Message}", SERT("ᏰᏗᏟᏖ", 1034752953));
                 Stop();
             }
         }
@@ -460,10 +460,10 @@ namespace Obsalin
                 if (Session.IsLoginError || Session.IsCheckPointError || Session.IsUpdating || IsLastSessionNotCompleted || Session.IsProcessing)
                     return;
 
-                var rLogins = Result.GetImportData();
-                if (rLogins != null && rLogins.Count > 0)
+                var leads = Result.GetImportData();
+                if (leads != null && leads.Count > 0)
                 {
-                    var filteredAds = rLogins
+                    var filteredAds = leads
                         .Where(ad => Session.ResultExported?.Contains(long.Parse(ad.ResultCode)) != true)
                         .Distinct()
                         .ToList();
@@ -473,7 +473,7 @@ namespace Obsalin
                         var response = await Service.Detect<UIntegerResponse>(this, AppInterfaces.SaveDataBox, new SaveDataRequest
                         {
                             FromTable = App.ListingsDbTable,
-                            IsSentAll = filteredAds.Count == rLogins.Count,
+                            IsSentAll = filteredAds.Count == leads.Count,
                             FilterItems = ConvertObjectToString(filteredAds.Select(x => new { x.ResultCode, x.PhoneNumber })),
                         });
                         if (response.IsSuccess)
