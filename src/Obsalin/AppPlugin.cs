@@ -40,7 +40,7 @@ namespace Obsalin
 
 		public void Stop()
 		{
-			((Form)FrmPlugin).Close();
+			FrmPlugin.Close();
 		}
 
 		public void ResetCount()
