@@ -19,6 +19,9 @@ public class ProcessTests
         return page;
     }
 
+    /// <summary>A category other than the one the page shows.</summary>
+    static int OtherCategory(Page page) => Page.Do(() => page.Get<UIComboBox>("Category").SelectedIndex) == 0 ? 1 : 0;
+
     /// <summary>A run without a limit, stopped by the user once its first lead is in.</summary>
     static Page StoppedAfterTheFirstLead()
     {
@@ -36,7 +39,7 @@ public class ProcessTests
     {
         using (var page = new Page(s => s.UseAccount.Add("A")))
         {
-            var category = Page.Do(() => page.Get<UIComboBox>("Category").SelectedIndex) == 0 ? 1 : 0;
+            var category = OtherCategory(page);
             Run(page, "3", category);
             var expected = Page.Ads(category).Take(3).Select(x => x.Code + " " + (x.Phone.StartsWith(Page.Initial) ? x.Phone : ""));
             Assert.Equal(expected, page.Session.Results.Select(x => x.ResultCode + " " + x.PhoneNumber));
@@ -98,7 +101,7 @@ public class ProcessTests
     {
         using (var page = StoppedAfterTheFirstLead())
         {
-            var category = Page.Do(() => page.Get<UIComboBox>("Category").SelectedIndex) == 0 ? 1 : 0;
+            var category = OtherCategory(page);
             Run(page, "3", category);
             Assert.Equal(3, page.Session.Results.Count(x => Page.Ads(category).Any(a => a.Code == x.ResultCode)));
         }
